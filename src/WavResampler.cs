@@ -1,0 +1,41 @@
+using NAudio.Wave;
+using System;
+using System.IO;
+
+namespace SpeechGrpcServer
+{
+    public class WavResampler
+    {
+        public static  String resampleTo16bit(String OutputPath)
+        {
+            var srcPath = Path.GetDirectoryName(OutputPath) + "/orig_" + Path.GetFileName(OutputPath);
+            if (File.Exists(srcPath))
+            {
+                File.Delete(srcPath);
+            }
+            // The source must be moved aside first, because the output is written under the same
+            // name while the source is still being read.
+            File.Move(OutputPath, srcPath);
+
+            using (var reader = new WaveFileReader(srcPath))
+            {
+                var outFormat = new WaveFormat(48000, 16, 2);
+
+                // WaveFloatTo16Provider requires IEEE float input, so a 16-bit PCM source throws
+                // here.
+                var volumeProvider = new WaveFloatTo16Provider(reader);
+                volumeProvider.Volume = 1.3f;
+                using (var resampler = new MediaFoundationResampler(volumeProvider, outFormat))
+                {
+                    WaveFileWriter.CreateWaveFile(OutputPath, resampler);
+                }
+            }
+
+            // This runs only after both readers are disposed, since the file stays open until
+            // then.
+            File.Delete(srcPath);
+
+            return OutputPath;
+        }
+    }
+}
