@@ -1,4 +1,5 @@
 using NAudio.Wave;
+using NAudio.Wave.SampleProviders;
 using System;
 using System.IO;
 
@@ -21,9 +22,7 @@ namespace SpeechGrpcServer
             {
                 var outFormat = new WaveFormat(48000, 16, 2);
 
-                // WaveFloatTo16Provider requires IEEE float input, so a 16-bit PCM source throws
-                // here.
-                var volumeProvider = new WaveFloatTo16Provider(reader);
+                var volumeProvider = new SampleToWaveProvider16(reader.ToSampleProvider());
                 volumeProvider.Volume = 1.3f;
                 using (var resampler = new MediaFoundationResampler(volumeProvider, outFormat))
                 {

@@ -1,0 +1,4 @@
+#:project src
+using SpeechGrpcServer;
+
+Console.WriteLine(WavResampler.resampleTo16bit(Path.GetFullPath(args[0])));
