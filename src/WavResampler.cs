@@ -18,16 +18,24 @@ namespace SpeechGrpcServer
             // name while the source is still being read.
             File.Move(OutputPath, srcPath);
 
-            using (var reader = new WaveFileReader(srcPath))
+            try
             {
-                var outFormat = new WaveFormat(48000, 16, 2);
-
-                var volumeProvider = new SampleToWaveProvider16(reader.ToSampleProvider());
-                volumeProvider.Volume = 1.3f;
-                using (var resampler = new MediaFoundationResampler(volumeProvider, outFormat))
+                using (var reader = new WaveFileReader(srcPath))
                 {
-                    WaveFileWriter.CreateWaveFile(OutputPath, resampler);
+                    var outFormat = new WaveFormat(48000, 16, 2);
+
+                    var volumeProvider = new SampleToWaveProvider16(reader.ToSampleProvider());
+                    volumeProvider.Volume = 1.3f;
+                    using (var resampler = new MediaFoundationResampler(volumeProvider, outFormat))
+                    {
+                        WaveFileWriter.CreateWaveFile(OutputPath, resampler);
+                    }
                 }
+            }
+            catch
+            {
+                File.Move(srcPath, OutputPath, true);
+                throw;
             }
 
             // This runs only after both readers are disposed, since the file stays open until

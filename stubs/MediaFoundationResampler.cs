@@ -1,10 +1,9 @@
-// Stand-in for the Windows Media Foundation resampler, on NAudio.Core.
+// Stand-in for Windows Media Foundation.
 using NAudio.Wave.SampleProviders;
-using System;
 
 namespace NAudio.Wave
 {
-    public class MediaFoundationResampler : SampleToWaveProvider16, IDisposable
+    public class MediaFoundationResampler : SampleToWaveProvider16, System.IDisposable
     {
         public MediaFoundationResampler(IWaveProvider sourceProvider, WaveFormat outputFormat)
             : base(new WdlResamplingSampleProvider(new MultiplexingSampleProvider(new[] { sourceProvider.ToSampleProvider() }, outputFormat.Channels), outputFormat.SampleRate))
